@@ -22,8 +22,6 @@ public static class Program
 			Console.Write (Run (line.Trim ()));
 	}
 
-	// A public method's name taps its button; esc presses Escape; aim NAME turns the rifle to
-	// face NAME; wait S runs S seconds of frames.
 	// Returns what the command printed: the ads shown and the changes on screen.
 	public static string Run (string command)
 	{
@@ -38,19 +36,23 @@ public static class Program
 		return printed.ToString ();
 	}
 
+	// A public method's name taps its button; esc presses Escape; aim NAME turns the rifle to
+	// face NAME; wait S runs S seconds of frames.
 	static void Do (string command)
 	{
 		before = Screen ();
 		string[] words = command.Split (' ', 2);
-		if (words [0] == "wait")
-			for (int i = 1; i < float.Parse (words [1], CultureInfo.InvariantCulture) * 60; i++)
+		string argument = words.Length > 1 ? words [1] : "";
+		float seconds;
+		if (words [0] == "wait" && float.TryParse (argument, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+			for (int i = 1; i < seconds * 60; i++)
 				Step ();
 		else if (words [0] == "esc")
 			Host.Press (KeyCode.Escape);
-		else if (words [0] == "aim")
-			Named ("rifle").transform.LookAt (Named (words [1]).transform);
+		else if (words [0] == "aim" && Named (argument) != null)
+			Named ("rifle").transform.LookAt (Named (argument).transform);
 		else if (words [0] != "" && !Tap (words [0])) {
-			Console.WriteLine ("no button " + words [0]);
+			Console.WriteLine ("no such command: " + command);
 			return;
 		}
 		Step ();

@@ -116,7 +116,7 @@ public static class Scenes
 	// Fills each empty public field with a placeholder named after it.
 	public static T Wire<T> (T script) where T : MonoBehaviour
 	{
-		foreach (FieldInfo field in script.GetType ().GetFields (BindingFlags.Public | BindingFlags.Instance))
+		foreach (FieldInfo field in script.GetType ().GetFields (BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 			if (field.GetValue (script) == null)
 				field.SetValue (script, Placeholder (field.Name, field.FieldType));
 		return script;

@@ -68,36 +68,41 @@ public class MissionTests
 		Assert.True (Level02Walk.escape);
 	}
 
-	static Level3 Crowd (float z)
+	static Level3 Crowd (string on, float z)
 	{
 		Fresh ();
 		Open (30);
 		Actor ("crowd", -20, z);
 		Actor ("there", 10, 50);
-		Level3 level = Mission<Level3> ("target");
+		Level3 level = Mission<Level3> (on);
 		level.crowd1 = level.crowd2 = O ("crowd");
 		return level;
 	}
 
 	[Fact]
-	public void X4_CrowdAndTargetRunAfterTheShotAndTheTargetThereFails ()
+	public void X4_AShotMakesTheCrowdRunAndKillsTheTargetForTen ()
 	{
-		Crowd (40);
+		Crowd ("hud", 40);
 		Path ("crowd").enabled = false;
-		Do ("Fire");
-		Do ("wait 0.6");
+		Kill ();
 		Assert.True (Path ("crowd").enabled);
 		Assert.Equal (5, Path ("crowd").speed);
+		Assert.False (O ("target").activeSelf);
+		Assert.Equal (10, General.score);
+		Assert.False (GuiScript.failed);
+	}
+
+	[Fact]
+	public void X4_TheTargetReachingThereOrAnyScoreWhileItStandsFails ()
+	{
+		Crowd ("target", 40);
+		Do ("Fire");
+		Do ("wait 0.6");
 		Assert.Equal (5, Path ("target").speed);
 		Assert.False (GuiScript.failed);
 		Assert.Contains ("target hidden", Do ("wait 5"));
 		Assert.True (GuiScript.failed);
-	}
-
-	[Fact]
-	public void X4_ScoringWhileTheTargetStandsFails ()
-	{
-		Crowd (20).crowd1.AddComponent<DamageManager> ();
+		Crowd ("target", 20).crowd1.AddComponent<DamageManager> ();
 		Do ("aim crowd");
 		Do ("Fire");
 		Do ("wait 0.4");
