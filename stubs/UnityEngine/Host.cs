@@ -73,9 +73,11 @@ namespace UnityEngine
 		static void Touch ()
 		{
 			List<Collider> colliders = new List<Collider> ();
-			foreach (GameObject o in objects.ToArray ())
-				if (o.active && o.GetComponent<Collider> () != null)
-					colliders.Add (o.GetComponent<Collider> ());
+			foreach (GameObject o in objects) {
+				Collider collider = o.GetComponent<Collider> ();
+				if (o.active && collider != null)
+					colliders.Add (collider);
+			}
 			for (int i = 0; i < colliders.Count; i++)
 				for (int j = i + 1; j < colliders.Count; j++) {
 					Collider a = colliders [i], b = colliders [j];
