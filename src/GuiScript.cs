@@ -545,8 +545,9 @@ public class GuiScript : MonoBehaviour {
 
         
         // Session cash must be banked before the reload, because General.Start and this Start zero
-        // General.cash again.
-        PlayerPrefs.SetInt("cash", PlayerPrefs.GetInt("cash") + General.cash);
+        // General.cash again. The fail screen may have banked it already.
+        if (!cashonce)
+            PlayerPrefs.SetInt("cash", PlayerPrefs.GetInt("cash") + General.cash);
         admob.Admob.Instance().removeNativeBanner("Panel");
         admob.Admob.Instance().removeNativeBanner("Panel2");
         buttonsound.GetComponent<AudioSource>().Play();
@@ -565,12 +566,13 @@ public class GuiScript : MonoBehaviour {
         Application.LoadLevel(0);
 	}
 	/// <summary>
-	/// Before loading scene 21, banks session cash and keeps the best results for levels 1 and 2.
-	/// It also clears nextbool and sets MainMenuScript.leveltoload to 0.
+	/// Before loading scene 21, banks session cash unless the fail screen did, and keeps the best
+	/// results for levels 1 and 2. It also clears nextbool and sets MainMenuScript.leveltoload to 0.
 	/// </summary>
 	public void MainMenuButton()
     {
-        PlayerPrefs.SetInt("cash", PlayerPrefs.GetInt("cash") + General.cash);
+        if (!cashonce)
+            PlayerPrefs.SetInt("cash", PlayerPrefs.GetInt("cash") + General.cash);
         admob.Admob.Instance().removeNativeBanner("Panel");
         admob.Admob.Instance().removeNativeBanner("Panel2");
         if ((Application.loadedLevel == 2)

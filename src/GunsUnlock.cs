@@ -15,10 +15,11 @@ public class GunsUnlock : MonoBehaviour
     public int counter;
     void Start()
     {
-        // Start always resets the shop to rifle 1 and makes it the selected rifle, so any earlier
-        // choice is replaced each time this screen opens.
+        // Start always shows rifle 1 first; it becomes the selected rifle only when none was
+        // chosen before, so an earlier choice is kept each time this screen opens.
         counter = 1;
-        PlayerPrefs.SetInt("selectedgun", 1);
+        if (PlayerPrefs.GetInt("selectedgun") == 0)
+            PlayerPrefs.SetInt("selectedgun", 1);
         // Rifle 1 is free and marked owned here, so the first branch of Update and Buy never needs
         // a purchase path.
         PlayerPrefs.SetInt("gun1", 1);
@@ -220,8 +221,8 @@ public class GunsUnlock : MonoBehaviour
     }
     public void FinallyPLay()
     {
-        // Start always stores 1 for selectedgun, so this check passes whenever this screen has
-        // run.
+        // Start stores 1 for selectedgun when none is stored, so this check passes whenever this
+        // screen has run.
         if (PlayerPrefs.GetInt("selectedgun") != 0)
         {
             // Loads by build index, so reordering scenes in the build settings changes which scene

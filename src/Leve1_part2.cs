@@ -33,9 +33,9 @@ public class Leve1_part2 : MonoBehaviour
                     initial += Time.deltaTime * 10;
                 }
             }
-            // Exact float equality with distance, so distancetraveled is set only when initial
-            // lands exactly on it.
-            if (initial == distance)
+            // The steps rarely land exactly on distance, so distancetraveled is set once initial
+            // reaches or passes it.
+            if (initial >= distance)
             {
                 distancetraveled = initial;
             }

@@ -44,9 +44,9 @@ public class Level4_Part2 : MonoBehaviour
 			}
 		}
 
-		// Exact float equality with distance, so distancetraveled is set only if the sum lands on
-		// it exactly.
-		if (initial == distance) {
+		// The sum rarely lands exactly on distance, so distancetraveled is set once it reaches
+		// or passes it.
+		if (initial >= distance) {
 			distancetraveled = initial;
 		}
 		}

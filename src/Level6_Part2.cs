@@ -47,8 +47,8 @@ public class Level6_Part2 : MonoBehaviour
 			}
 		}
 
-		// Exact float equality, which a sum of frame steps rarely hits.
-		if (initial == distance) {
+		// A sum of frame steps rarely hits distance exactly, so reaching or passing it counts.
+		if (initial >= distance) {
 			distancetraveled = initial;
 		}
 		}

@@ -74,6 +74,7 @@ public class MainMenuScript : MonoBehaviour
 	
 	bool once ;
 	bool twice ;
+	bool scrollonce ;
 
 	public static bool timerpref;
 
@@ -431,13 +432,12 @@ public class MainMenuScript : MonoBehaviour
 	
 		if (levelcounter == 5) {
 			
-			// Each frame with mission 5 selected nudges the scrollbar down by half the frame time,
-			// at most once while twice is false. twice is shared with the banner logic above, so
-			// the banner block can reset or consume it.
-			if (twice == false && scrollbar.GetComponent<Scrollbar> ().value > 0.14) {
+			// Selecting mission 5 nudges the scrollbar down by half the frame time, once per visit
+			// to the menu. scrollonce is its own flag, apart from the banner's twice.
+			if (scrollonce == false && scrollbar.GetComponent<Scrollbar> ().value > 0.14) {
 				
 				scrollbar.GetComponent<Scrollbar> ().value -= Time.deltaTime / 2;
-				twice = true;
+				scrollonce = true;
 				
 			}
 			
@@ -1207,7 +1207,7 @@ public class MainMenuScript : MonoBehaviour
 			leveltoload = 1;			
 			modetitel.text = "Survival";
 			modedetails.text = "<color=red>No time limit</color>, Survie the incoming enemies for as long as you can !!!";
-			FreeScore.enabled = true ;
+			SurvivalTimer.enabled = true ;
 			survivalbutton.GetComponent<Image>().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
 			highscoretitle.enabled = true ;
 			
@@ -1217,6 +1217,7 @@ public class MainMenuScript : MonoBehaviour
 			modefinalbuton.text = "NEXt";
 			
 		} else {
+			SurvivalTimer.enabled = false;
 			survivalbutton.GetComponent<Image>().color = Color.white;
 		}
 		
@@ -1742,7 +1743,7 @@ public class MainMenuScript : MonoBehaviour
 		
 		Time.timeScale = 1;
 		QuitUI.SetActive (false);
-		MainUI.SetActive (true);
+		MainUI.SetActive (!ModeUI.activeInHierarchy && !LevelsUI.activeInHierarchy && !gunsui.activeInHierarchy);
 		
 		
 		
@@ -1857,7 +1858,7 @@ public class MainMenuScript : MonoBehaviour
 	public void modeback(){
 
 
-		if (counter == 1) {
+		if (counter <= 1) {
 
 			counter = 1;
 		}

@@ -178,6 +178,16 @@ public class LevelTests
 		Assert.Equal (20, PlayerPrefs.GetInt ("cash"));
 		Assert.Equal (2, PlayerPrefs.GetFloat ("Timer"), 1);
 		Assert.Contains ("scene 0", Do ("wait 5.1"));
+		// After a failure the fail screen has banked the cash; leaving banks nothing more.
+		Open (1);
+		foreach (string leave in new[] { "RestartButton", "MainMenuButton" }) {
+			General.score = 100;
+			Do ("");
+			Hurt (100);
+			Do ("wait 4");
+			Do (leave);
+		}
+		Assert.Equal (40, PlayerPrefs.GetInt ("cash"));
 		Open (3);
 		Assert.Contains ("scene 0", Do ("NextButton"));
 		Assert.True (GuiScript.nextbool);
