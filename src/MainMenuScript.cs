@@ -282,7 +282,7 @@ public class MainMenuScript : MonoBehaviour
 
 		if (levelcounter == 1) {
 			
-			buttons [0].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [0].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 
 
 			
@@ -328,7 +328,7 @@ public class MainMenuScript : MonoBehaviour
 			
 			
 			
-			buttons [1].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [1].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -365,7 +365,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [2].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [2].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -402,7 +402,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [3].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [3].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -453,7 +453,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [4].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [4].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -494,7 +494,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [5].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [5].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -534,7 +534,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [6].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [6].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -580,7 +580,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [7].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [7].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -626,7 +626,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [8].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [8].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -674,7 +674,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [9].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [9].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -721,7 +721,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [10].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [10].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -766,7 +766,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [11].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [11].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -816,7 +816,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [12].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [12].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -857,7 +857,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [13].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [13].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -896,7 +896,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [14].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [14].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -941,7 +941,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [15].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [15].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -987,7 +987,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [16].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [16].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -1029,7 +1029,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [17].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [17].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -1074,7 +1074,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [18].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [18].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -1123,7 +1123,7 @@ public class MainMenuScript : MonoBehaviour
 			}
 			
 			
-			buttons [19].GetComponent<Image> ().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			buttons [19].GetComponent<Image> ().color = new Color32 (150, 26, 26, 255);
 			
 			
 			
@@ -1174,7 +1174,7 @@ public class MainMenuScript : MonoBehaviour
 			modetitel.text = "Free Mode";
 			modedetails.text = "<color=red>No health, Limited time</color>, earn as much cash as you can in the given time !!!";
 			FreeScore.enabled = true;
-			freebutton.GetComponent<Image>().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			freebutton.GetComponent<Image>().color = new Color32 (150, 26, 26, 255);
 			highscoretitle.enabled = true ;
 			
 			FreeScore.text =  PlayerPrefs.GetInt("FreeScore").ToString();
@@ -1192,7 +1192,7 @@ public class MainMenuScript : MonoBehaviour
 			modetitel.text = "Contracts";
 			modedetails.text = "Start your career as a professional <color=red>Sniper Hitman</color> !!!";
 			FreeScore.enabled = false;
-			levelsbutton.GetComponent<Image>().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			levelsbutton.GetComponent<Image>().color = new Color32 (150, 26, 26, 255);
 			highscoretitle.enabled = false ;
 			modefinalbuton.text = "NEXT";	
 			
@@ -1208,7 +1208,7 @@ public class MainMenuScript : MonoBehaviour
 			modetitel.text = "Survival";
 			modedetails.text = "<color=red>No time limit</color>, Survie the incoming enemies for as long as you can !!!";
 			SurvivalTimer.enabled = true ;
-			survivalbutton.GetComponent<Image>().color = new Color32 ((byte)150, (byte)26, (byte)26, (byte)255);
+			survivalbutton.GetComponent<Image>().color = new Color32 (150, 26, 26, 255);
 			highscoretitle.enabled = true ;
 			
 			
