@@ -19,7 +19,6 @@ public class General : MonoBehaviour {
     public static int cash;
     public static int score;
     public float timer;
-    int temp;
 
     public GameObject Player;
     bool timeronce;
