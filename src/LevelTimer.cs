@@ -15,7 +15,7 @@ public class LevelTimer : MonoBehaviour
 
     public Text timerbonus;
 	public Text totalreward;
-	float temp;
+	float countedreward;
 	public GameObject countaudio;
 	bool audioonce;
 	float delay;
@@ -29,7 +29,7 @@ public class LevelTimer : MonoBehaviour
 		once = false;
 		totalcash = 25;
 		timeronce  = false;
-	    temp = 0;
+	    countedreward = 0;
 		audioonce = false;
 		delay = 3;
 	}
@@ -84,16 +84,16 @@ public class LevelTimer : MonoBehaviour
 				}
 
 				// Counts up at 5 per second, so a 35 reward takes about 7 s, then freezes time.
-				if (temp <= totalcash) {
-					temp += Time.deltaTime * 5;
+				if (countedreward <= totalcash) {
+					countedreward += Time.deltaTime * 5;
 					if (audioonce == false) {
 						countaudio.GetComponent<AudioSource> ().Play ();
 						audioonce = true;
 					}
-					totalreward.text = temp.ToString ("F1");
+					totalreward.text = countedreward.ToString ("F1");
 				} 
-				if (temp >= totalcash) {
-					totalreward.text = temp.ToString ("F0");
+				if (countedreward >= totalcash) {
+					totalreward.text = countedreward.ToString ("F0");
 					Time.timeScale = 0;
 				}
 			}
