@@ -27,7 +27,7 @@ public class LevelTimer : MonoBehaviour
 		bonus = 0;
 		levelcompletecash = 25;
 		once = false;
-		totalcash = 25;
+		totalcash = levelcompletecash;
 		timeronce  = false;
 	    countedreward = 0;
 		audioonce = false;
