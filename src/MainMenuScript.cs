@@ -73,7 +73,7 @@ public class MainMenuScript : MonoBehaviour
 	public Text subleveltext ;
 	
 	bool once ;
-	bool twice ;
+	bool banneronce ;
 	bool scrollonce ;
 
 	public static bool timerpref;
@@ -121,7 +121,7 @@ public class MainMenuScript : MonoBehaviour
 
 		}
 
-		twice = false;
+		banneronce = false;
 		counter = 0;
 		once = false;
 		levelcounter = 0;
@@ -239,15 +239,15 @@ public class MainMenuScript : MonoBehaviour
 
 
 
-		// The bottom banner shows only while settings or the cash panel is open. twice guards
+		// The bottom banner shows only while settings or the cash panel is open. banneronce guards
 		// against requesting the same banner every frame; leaving both panels removes the banner
 		// and clears the guard, so the next opening shows it again.
 		if (settingsui.activeInHierarchy == true || cashpanel.activeInHierarchy == true) {
 
-			if (twice == false) {
+			if (banneronce == false) {
 				if (PlayerPrefs.GetInt ("ADSUNLOCK") != 1) {
 					Admob.Instance ().showBannerRelative (AdSize.Banner, AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
-					twice = true;
+					banneronce = true;
 				}
 			}
 		}
@@ -255,7 +255,7 @@ public class MainMenuScript : MonoBehaviour
 		else {
 
 			Admob.Instance ().removeBanner ("defaultBanner");
-			twice = false;
+			banneronce = false;
 
 		}
 
@@ -433,7 +433,7 @@ public class MainMenuScript : MonoBehaviour
 		if (levelcounter == 5) {
 			
 			// Selecting mission 5 nudges the scrollbar down by half the frame time, once per visit
-			// to the menu. scrollonce is its own flag, apart from the banner's twice.
+			// to the menu. scrollonce is its own flag, apart from banneronce.
 			if (scrollonce == false && scrollbar.GetComponent<Scrollbar> ().value > 0.14) {
 				
 				scrollbar.GetComponent<Scrollbar> ().value -= Time.deltaTime / 2;
