@@ -55,11 +55,11 @@ public class Level02Walk : MonoBehaviour
         
     }
     /// <summary>
-    /// The parameter hides the car field, so car here is the collider entered, not the car object.
+    /// A "stopper" trigger lets the target escape.
     /// </summary>
-    void OnTriggerEnter(Collider car)
+    void OnTriggerEnter(Collider col)
     {
-        if (car.tag == "stopper")
+        if (col.tag == "stopper")
 
         {
             escape = true;

@@ -41,9 +41,9 @@ public class Level12 : MonoBehaviour
     /// <summary>
     /// At a "stop" trigger the car halts and the dummy is swapped for the real walking target.
     /// </summary>
-    private void OnTriggerEnter(Collider col4)
+    private void OnTriggerEnter(Collider col)
     {
-       if (col4.tag== "stop")
+       if (col.tag== "stop")
         {
             car.GetComponent<BezierMover>().enabled = false;
             Dummy.SetActive(false);
